@@ -47,9 +47,14 @@ public class PingTests : IDisposable
 
     void WaitFor(string text)
     {
-        for (int i = 0; i < 100 && !output.ToString().Contains(text); i++)
+        for (int i = 0; i < 100 && !Output().Contains(text); i++)
             Thread.Sleep(100);
-        Assert.Contains(text, output.ToString());
+        Assert.Contains(text, Output());
+    }
+
+    string Output()
+    {
+        lock (output) return output.ToString();
     }
 
     Task<AsyncCompletedEventArgs> SendAsync(string cid)
