@@ -26,9 +26,9 @@ namespace DeleteMe
                 var sysdir = Environment.GetFolderPath(Environment.SpecialFolder.System);
                 // Drops the last segment, so C:\Windows\System32 gives C:\Windows\Temp. With no
                 // separator, Substring throws and the error is swallowed.
-                var t = Path.Combine(sysdir.Substring(0, sysdir.LastIndexOf(Path.DirectorySeparatorChar)), "Temp");
-                if (Directory.Exists(t))
-                    dirs.Add(t);
+                var systemTemp = Path.Combine(sysdir.Substring(0, sysdir.LastIndexOf(Path.DirectorySeparatorChar)), "Temp");
+                if (Directory.Exists(systemTemp))
+                    dirs.Add(systemTemp);
             }
             catch (Exception) { }
         }
